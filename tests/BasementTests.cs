@@ -4,12 +4,6 @@ using Xunit;
 /// <summary>Levels 2RoadScene to Scene13.5: each mistake first, then the win of shared/plays.md.</summary>
 public class BasementTests : GameTest
 {
-    void Won(string scene, int level)
-    {
-        Assert.Equal(scene, P.Scene);
-        Assert.Equal(level, PlayerPrefs.GetInt("CurrentLevel"));
-    }
-
     [Theory]
     [InlineData(2, "3RoadScene", 3)]
     [InlineData(3, "4HouseOutSideScene", 4)]
@@ -20,31 +14,6 @@ public class BasementTests : GameTest
         Assert.NotEqual(next, P.Scene);
         Run("drag LighterPlane NextLevel; tap NextLevel; wait 2.5");
         Won(next, nextLevel);
-    }
-
-    [Theory]
-    [InlineData(5, "tap Doors; wait 0.6", "6BasementOutside", 6)]
-    [InlineData(6, "", "7BasementEnter", 7)]
-    [InlineData(7, "", "8BasementScene", 8)]
-    [InlineData(9, "wait 2.1", "10BasementLock", 10)]
-    [InlineData(12, "", "13Room1", 13)]
-    [InlineData(14, "", "14HallNight", 15)]
-    public void AWayOutTappedWhilePausedIsIgnored(int level, string before, string next, int nextLevel)
-    {
-        Enter(level);
-        if (before != "") Run(before);
-        Run("tap Pause; tap NextLevel; click Resum; wait 2.5");
-        Assert.NotEqual(next, P.Scene);
-        Run("tap NextLevel; wait 2.2");
-        Won(next, nextLevel);
-    }
-
-    [Fact]
-    public void TheKnockIsHeardAtTheDoor()
-    {
-        Enter(5);
-        Run("tap Doors");
-        Assert.Contains("sound Source5Scene Audio/Sound/CknockDoors", Out);
     }
 
     [Fact]

@@ -36,6 +36,12 @@ public abstract class GameTest : IDisposable
         Run("tap Continued; wait 0.1");
     }
 
+    protected void Won(string scene, int level)
+    {
+        Assert.Equal(scene, P.Scene);
+        Assert.Equal(level, PlayerPrefs.GetInt("CurrentLevel"));
+    }
+
     protected static string Sprite(string name) => Player.Named(name).GetComponent<SpriteRenderer>().sprite.name;
 
     protected static bool Active(string name) => Player.Named(name).activeInHierarchy;
