@@ -16,6 +16,7 @@ public class PlainExitTests : GameTest
     [InlineData(25, "", "23Stair3", 26, null)]
     [InlineData(26, "", "24DoorRock", 27, null)]
     [InlineData(311, "", "28RockClock", 30, null)]
+    [InlineData(40, "", "39Attic", 41, null)]
     public void AWayOutTappedWhilePausedIsIgnored(int level, string before, string next, int nextLevel, string sound)
     {
         Enter(level);
