@@ -2,7 +2,6 @@
 // names that it does not hold. A shown ad prints a line; Appodeal's rewarded video, shown with a listener set,
 // calls its Shown, Finished and Closed at once.
 using System;
-using System.Collections.Generic;
 using StandIn;
 
 namespace GoogleMobileAds.Api
@@ -26,12 +25,9 @@ namespace GoogleMobileAds.Api
 
     public class AdSize { }
 
-    public enum AdPosition { Top, Bottom }
+    public enum AdPosition { }
 
-    public class AdFailedToLoadEventArgs : EventArgs
-    {
-        public string Message { get; set; }
-    }
+    public class AdFailedToLoadEventArgs : EventArgs { }
 
     public class CustomNativeEventArgs : EventArgs { }
 }
@@ -54,7 +50,6 @@ namespace AppodealAds.Unity.Api
 
     public static class Appodeal
     {
-        public const int INTERSTITIAL = 1;
         public const int REWARDED_VIDEO = 128;
 
         static int initialized, cached;

@@ -25,8 +25,6 @@ namespace UnityEngine
         {
             if (o is GameObject g) g.keepOnLoad = true;
         }
-
-        public override string ToString() => name;
     }
 
     public class GameObject : Object
@@ -96,7 +94,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public T GetComponent<T>() => gameObject.GetComponent<T>();
     }
 
     public class Behaviour : Component

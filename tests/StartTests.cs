@@ -51,6 +51,15 @@ public class StartTests : GameTest
     }
 
     [Fact]
+    public void ACommandThePlayerDoesNotKnowIsRefusedAndTheGameGoesOn()
+    {
+        Assert.False(P.Command("jump Lighter", Out.Add));
+        Assert.False(P.Command("tap", Out.Add));
+        Run("wait 0.1");
+        Assert.Equal("LanguageScene", P.Scene);
+    }
+
+    [Fact]
     public void ExitQuitsThePlayer()
     {
         ToMenu();
