@@ -65,10 +65,8 @@ public class AtticTests : GameTest
     [Fact]
     public void AWrongDoorScreamsAndTheRightOneLeadsOn()
     {
-        ToMenu();
-        Random.InitState(2);
-        PlayerPrefs.SetInt("CurrentLevel", 37);
-        Run("tap Continued; wait 0.1; tap Door1; wait 0.2");
+        Enter(37, seed: 2);
+        Run("tap Door1; wait 0.2");
         Assert.Contains("vibrate", Out);
         Assert.Contains("sound Source35 Audio/Sound/Screem2", Out);
         for (int i = 0; i < 19 && P.Scene == "35Doors3"; i++) Run("tap Door1; wait 0.2; wait 2.1");

@@ -28,10 +28,11 @@ public abstract class GameTest : IDisposable
     /// <summary>First launch: English (or Russian), then the menu.</summary>
     protected void ToMenu(string language = "English") => Run("wait 0.1; click " + language + "; wait 0.6");
 
-    /// <summary>From the menu, Continue with the given level saved.</summary>
-    protected void Enter(int level, string language = "English")
+    /// <summary>From the menu, Continue with the given level saved; a seed fixes the level's random draws.</summary>
+    protected void Enter(int level, string language = "English", int? seed = null)
     {
         ToMenu(language);
+        if (seed != null) UnityEngine.Random.InitState(seed.Value);
         PlayerPrefs.SetInt("CurrentLevel", level);
         Run("tap Continued; wait 0.1");
     }

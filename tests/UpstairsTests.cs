@@ -155,10 +155,7 @@ public class UpstairsTests : GameTest
     [Fact]
     public void AWrongColumnScaresAndTheRightOneLeadsOn()
     {
-        ToMenu();
-        Random.InitState(2);
-        PlayerPrefs.SetInt("CurrentLevel", 31);
-        Run("tap Continued; wait 0.1");
+        Enter(31, seed: 2);
         Run("tap Column1");
         Assert.Contains("vibrate", Out);
         Assert.Contains("sound Source29 Audio/Sound/GirlLaugh", Out);
