@@ -2,7 +2,6 @@
 // input, and prints what the game shows (see README.md for the commands).
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using StandIn;
