@@ -82,6 +82,8 @@ public class Scene10Controll : MonoBehaviour {
     // Переход на следующий уровень
     void GoFinish()
     {
+        // A wrong fourth press has reset numb by now, so the exit is called off.
+        if (numb < 4) return;
         DarkEffectAnim.SetBool("In", false);
         DarkEffectAnim.SetBool("Out", true);
         Invoke("NextLevelVoid", 1);

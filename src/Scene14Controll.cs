@@ -49,6 +49,7 @@ public class Scene14Controll : MonoBehaviour {
     private bool follow12;
     private bool follow13;
     private bool follow14;
+    private bool GoFinish;
 
     private GameObject UseGenerator;
     private GameObject Generator;
@@ -447,10 +448,11 @@ public class Scene14Controll : MonoBehaviour {
               }
 
 
-              // The flags are set from the slider triggers and go false again on exit. While all
-              // are true, a new Invoke is queued every frame, so LoadLevel runs many times.
-              if(button1 && button2 && button3 && button4 && button5 && button6 && button7 && button8 && button9 && button10 && button11 && button12 && button13 && button14)
+              // The flags are set from the slider triggers and go false again on exit. GoFinish
+              // queues LoadLevel once, the first frame all are true.
+              if(button1 && button2 && button3 && button4 && button5 && button6 && button7 && button8 && button9 && button10 && button11 && button12 && button13 && button14 && GoFinish == false)
               {
+                  GoFinish = true;
                   // The half-second delay lets a slider that has only touched its zone leave it
                   // before the fade starts; the flags are not checked again in LoadLevel.
                   Invoke("LoadLevel",0.5f);

@@ -76,8 +76,8 @@ public class Scene19Controll : MonoBehaviour,IRewardedVideoAdListener
     /// Centres a 1200x500 box using a height of 650, so it sits 75 pixels above true centre; on a
     /// 1920x1080 screen the corner is (360, 215).
     /// </summary>
-    private Rect windowRect = new Rect((Screen.width - 1200) / 2, (Screen.height - 650) / 2, 1200, 500);
-    private GUIStyle guiStyle = new GUIStyle();
+    private Rect windowRect;
+    private GUIStyle guiStyle;
     void Start ()
 	{
 		// The fade-in is started first so the scene appears through the dark overlay while the
@@ -125,7 +125,9 @@ public class Scene19Controll : MonoBehaviour,IRewardedVideoAdListener
         Appodeal.setRewardedVideoCallbacks(this);
         // 1 selects English and 2 Russian; any other value leaves the dialog strings null.
         language = PlayerPrefs.GetInt("Language");
+        windowRect = new Rect((Screen.width - 1200) / 2, (Screen.height - 650) / 2, 1200, 500);
         //Choose font and colour for the box
+        guiStyle = new GUIStyle();
         guiStyle.fontSize = 50;
         guiStyle.normal.textColor = Color.grey;
         guiStyle.richText = true;

@@ -19,6 +19,7 @@ public class Scene37Controll : MonoBehaviour
     /// </summary>
     public int numb;
     private bool can1, can2, can3, can4;
+    private bool rightorder;
     GameObject BigArrow, SmallArrow;
     Animator BigArrowAnim, SmallArrowAnim;
     GameObject ClockItem;
@@ -162,9 +163,9 @@ public class Scene37Controll : MonoBehaviour
                     }
                 }
         }
-        // This block runs every frame while numb stays at 4, locking the buttons and keeping the
-        // hands animating.
-        if (numb == 4)
+        // Once the fourth press is checked right, this block runs every frame while numb stays at 4,
+        // locking the buttons and keeping the hands animating.
+        if (numb == 4 && rightorder)
         {
             can1 = true;
             can2 = true;
@@ -406,6 +407,7 @@ public class Scene37Controll : MonoBehaviour
 
     void CheckButton4OnTrue()
     {
+        rightorder = true;
         B4True.SetActive(true);
         B4False.SetActive(false);
         Invoke("BackButton4", 0.2f);

@@ -31,9 +31,9 @@ public class Scene40Controll : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-		// This fires as soon as layer 0 is in any state other than "Shadow", including the very
-		// first frame if the animator does not start there.
-		if(ShadowAnim.GetCurrentAnimatorStateInfo(0).IsName("Shadow") == false)
+		// This fires once, as soon as layer 0 is in any state other than "Shadow", including the
+		// very first frame if the animator does not start there; it hides Shadow.
+		if(Shadow.activeInHierarchy && ShadowAnim.GetCurrentAnimatorStateInfo(0).IsName("Shadow") == false)
         {
             Handheld.Vibrate();
 

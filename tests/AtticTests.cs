@@ -92,6 +92,8 @@ public class AtticTests : GameTest
         Enter(39);
         Run("tap B2; wait 0.2");
         Assert.True(Active("B2False"));
+        Run("wait 0.3; tap B1; wait 0.3; tap B3; wait 0.3; tap B2; wait 0.3; tap B1; wait 0.3; tap ClockItem");
+        Assert.False(Active("Clock"));
         Run("wait 0.3; tap B1; wait 0.3; tap B3; wait 0.3; tap B2; wait 0.3; tap B4; wait 0.3; tap ClockItem");
         Run("place SmallArrow2 -20 20; place SmallTrigger -20 20; place BigArrow2 -20 24; place BigTrigger -20 24; wait 0.1");
         Run("tap SmallArrow2; tap BigArrow2; wait 1.1; tap DoorClock; wait 2.1");
@@ -117,7 +119,7 @@ public class AtticTests : GameTest
         Run("wait 3");
         Assert.Equal("40LastSceneDie", P.Scene);
         Run("play Shadow End; wait 2.6");
-        Assert.Contains("vibrate", Out);
+        Assert.Equal(1, Count("vibrate"));
         Won("ComicsEnd", 43);
         Run("wait 1");
         Assert.Equal("ComicsEnd", P.Scene);

@@ -39,11 +39,13 @@ public class BasementTests : GameTest
     }
 
     [Fact]
-    public void TheLockTakesRightRightLeftLeftAndALeftFirstStartsOver()
+    public void TheLockTakesRightRightLeftLeftAndAWrongPressStartsOver()
     {
         Enter(10);
         Run("tap ArrowLeft; wait 0.1");
         Assert.True(Active("ArrowLeftFail"));
+        Run("wait 0.3; tap ArrowRight; wait 0.3; tap ArrowRight; wait 0.3; tap ArrowLeft; wait 0.3; tap ArrowRight; wait 1.5");
+        Assert.Equal("10BasementLock", P.Scene);
         Run("wait 0.3; tap ArrowRight; wait 0.3; tap ArrowRight; wait 0.3; tap ArrowLeft; wait 0.3; tap ArrowLeft; wait 1.5");
         Won("11HallwayPictures", 11);
     }
