@@ -32,7 +32,7 @@ public class Scene26Controll : MonoBehaviour {
     private GameObject NextLevel;
 
     private AudioSource Source26;
-    private AudioClip MenuButton;
+    private AudioClip Mechanic;
 
     private Animator DarkEffectAnim;
 
@@ -42,7 +42,7 @@ public class Scene26Controll : MonoBehaviour {
         DarkEffectAnim.SetBool("In", true);
 
         Source26 = GameObject.Find("Source26").GetComponent<AudioSource>();
-        MenuButton = Resources.Load<AudioClip>("Audio/Sound/Mechanic");
+        Mechanic = Resources.Load<AudioClip>("Audio/Sound/Mechanic");
 
         PutHand1 = GameObject.Find("PutHand1");
         PutHand2 = GameObject.Find("PutHand2");
@@ -87,7 +87,7 @@ public class Scene26Controll : MonoBehaviour {
         // timeScale of exactly 1 blocks taps while the game is paused.
         if (TouchPut1 == true && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
-            Source26.clip = MenuButton;
+            Source26.clip = Mechanic;
             Source26.Play();
             P1++;
         }
@@ -119,7 +119,7 @@ public class Scene26Controll : MonoBehaviour {
         bool TouchPut2 = Put2.GetComponent<SpriteRenderer>().bounds.Contains(TouchPos);
         if (TouchPut2 == true && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
-            Source26.clip = MenuButton;
+            Source26.clip = Mechanic;
             Source26.Play();
             P2++;
         }
@@ -150,7 +150,7 @@ public class Scene26Controll : MonoBehaviour {
         bool TouchPut3 = Put3.GetComponent<SpriteRenderer>().bounds.Contains(TouchPos);
         if (TouchPut3 == true && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
-            Source26.clip = MenuButton;
+            Source26.clip = Mechanic;
             Source26.Play();
             P3++;
         }

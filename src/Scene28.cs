@@ -19,7 +19,7 @@ public class Scene28Controll : MonoBehaviour {
     private bool GoFinish;
 
     private AudioSource Source28;
-    private AudioClip StoneLoop;
+    private AudioClip MenuButton;
 
     private Animator DarkEffectAnim;
 
@@ -29,8 +29,7 @@ public class Scene28Controll : MonoBehaviour {
         DarkEffectAnim.SetBool("In", true);
 
         Source28 = GameObject.Find("Source28").GetComponent<AudioSource>();
-        // The field name and the clip path differ; this field holds the MenuButton clip.
-        StoneLoop = Resources.Load<AudioClip>("Audio/Sound/MenuButton");
+        MenuButton = Resources.Load<AudioClip>("Audio/Sound/MenuButton");
 
         BigCircle = GameObject.Find("BigCircle");
         SmallCircle = GameObject.Find("SmallCircle");
@@ -48,7 +47,7 @@ public class Scene28Controll : MonoBehaviour {
         bool TouchBig1 = Big1.GetComponent<SpriteRenderer>().bounds.Contains(TouchPos);
         if (TouchBig1 == true && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
-            Source28.clip = StoneLoop;
+            Source28.clip = MenuButton;
             Source28.Play();
             // The four Big handles all turn the big ring the same way, by 5 degrees forward
             // (counter-clockwise) per tap; it takes 72 taps for a full turn.
@@ -57,28 +56,28 @@ public class Scene28Controll : MonoBehaviour {
         bool TouchBig2 = Big2.GetComponent<SpriteRenderer>().bounds.Contains(TouchPos);
         if (TouchBig2 == true && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
-            Source28.clip = StoneLoop;
+            Source28.clip = MenuButton;
             Source28.Play();
             BigCircle.transform.Rotate(Vector3.forward * 5);
         }
         bool TouchBig3 = Big3.GetComponent<SpriteRenderer>().bounds.Contains(TouchPos);
         if (TouchBig3 == true && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
-            Source28.clip = StoneLoop;
+            Source28.clip = MenuButton;
             Source28.Play();
             BigCircle.transform.Rotate(Vector3.forward * 5);
         }
         bool TouchBig4 = Big4.GetComponent<SpriteRenderer>().bounds.Contains(TouchPos);
         if (TouchBig4 == true && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
-            Source28.clip = StoneLoop;
+            Source28.clip = MenuButton;
             Source28.Play();
             BigCircle.transform.Rotate(Vector3.forward * 5);
         }
         bool TouchSmall = Small.GetComponent<SpriteRenderer>().bounds.Contains(TouchPos);
         if (TouchSmall == true && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
-            Source28.clip = StoneLoop;
+            Source28.clip = MenuButton;
             Source28.Play();
             // The small ring turns the other way, 5 degrees per tap, so each ring reaches only 72
             // distinct positions.
