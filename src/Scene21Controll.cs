@@ -40,18 +40,18 @@ public class Scene21Controll : MonoBehaviour
     {
         Vector2 worldPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
-        bool Status = LightItem.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
-        if (Status && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitLightItem = LightItem.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
+        if (hitLightItem && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             LightAnim.SetBool("play", true);
             // The half-second delay lets the pickup animation play before the world item is moved
             // away and the inventory copy appears.
             Invoke("OffLightItem", 0.5f);
         }
-        bool Status2 = LightItemInventary.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
+        bool hitLightItemInventary = LightItemInventary.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
         // Dragging starts or stops only while the cursor is over the item, so a release elsewhere
         // leaves drag set until the next release over it.
-        if (Status2 && Time.timeScale == 1)
+        if (hitLightItemInventary && Time.timeScale == 1)
         {
             if (Input.GetMouseButtonDown(0))
             {
@@ -79,8 +79,8 @@ public class Scene21Controll : MonoBehaviour
             NextLevel.transform.position = new Vector2(0, 0);
         }
 
-        bool Status3 = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
-        if (Status3 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
+        if (hitNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             DarkEffectAnim.SetBool("In", false);
             DarkEffectAnim.SetBool("Out", true);

@@ -21,8 +21,8 @@ public class Scene23Controll : MonoBehaviour
     {
         Vector2 worldPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
-        bool Status3 = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
-        if (Status3 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
+        if (hitNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             DarkEffectAnim.SetBool("In", false);
             DarkEffectAnim.SetBool("Out", true);

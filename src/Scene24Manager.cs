@@ -61,16 +61,16 @@ public class Scene24Manager : MonoBehaviour
     {
         Vector2 worldPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
-        bool Status3 = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
-        if (Status3 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
+        if (hitNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             DarkEffectAnim.SetBool("In", false);
             DarkEffectAnim.SetBool("Out", true);
             Invoke("NextLevelVoid", 2);
         }
 
-        bool Status2 = LomItem.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
-        if (Status2 && Time.timeScale == 1)
+        bool hitLomItem = LomItem.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
+        if (hitLomItem && Time.timeScale == 1)
         {
             if (Input.GetMouseButtonDown(0))
             {
@@ -94,22 +94,22 @@ public class Scene24Manager : MonoBehaviour
 
         // Clicking the world crowbar plays its animation, then after 0.5 s swaps it for the
         // draggable item.
-        bool Status21 = Lom.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
-        if (Status21 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitLom = Lom.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
+        if (hitLom && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             LomAnim.SetBool("play", true);
             Invoke("ActiveLomItem", 0.5f);
         }
 
-        bool Status22 = Key.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
-        if (Status22 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitKey = Key.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
+        if (hitKey && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             KeyAnim.SetBool("play", true);
             Invoke("ActiveKeyItem", 0.5f);
         }
 
-        bool Status21n = KeyItem.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
-        if (Status21n && Time.timeScale == 1)
+        bool hitKeyItem = KeyItem.GetComponent<SpriteRenderer>().bounds.Contains (worldPosition);
+        if (hitKeyItem && Time.timeScale == 1)
         {
             if (Input.GetMouseButtonDown(0))
             {

@@ -61,8 +61,8 @@ public class Scene25Controll : MonoBehaviour
     {
         Vector2 worldPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
-        bool Status = Gorgulie1.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
-        if (Status && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitGorgulie1 = Gorgulie1.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
+        if (hitGorgulie1 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             Source25.clip = MenuButton;
             Source25.Play();
@@ -88,8 +88,8 @@ public class Scene25Controll : MonoBehaviour
             G1 = 0;
         }
 
-        bool Status1 = Gorgulie2.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
-        if (Status1 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitGorgulie2 = Gorgulie2.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
+        if (hitGorgulie2 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             Source25.clip = MenuButton;
             Source25.Play();
@@ -114,8 +114,8 @@ public class Scene25Controll : MonoBehaviour
             G2 = 0;
         }
 
-        bool Status2 = Gorgulie3.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
-        if (Status2 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitGorgulie3 = Gorgulie3.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
+        if (hitGorgulie3 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             Source25.clip = MenuButton;
             Source25.Play();
@@ -141,8 +141,8 @@ public class Scene25Controll : MonoBehaviour
         }
 
 
-        bool Status3 = Gorgulie4.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
-        if (Status3 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitGorgulie4 = Gorgulie4.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
+        if (hitGorgulie4 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             Source25.clip = MenuButton;
             Source25.Play();
@@ -178,8 +178,8 @@ public class Scene25Controll : MonoBehaviour
             GoFinish = true;
         }
 
-        bool Status31 = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
-        if (Status31 && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool hitNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(worldPosition);
+        if (hitNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             DarkEffectAnim.SetBool("In", false);
             DarkEffectAnim.SetBool("Out", true);
