@@ -37,11 +37,11 @@ public class Scene15Controll : MonoBehaviour {
 	void Update () {
         Vector2 MousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
-        bool follow1Mouse = ScissorsItem.GetComponent<SpriteRenderer>().bounds.Contains(MousePos);
+        bool hitScissorsItem = ScissorsItem.GetComponent<SpriteRenderer>().bounds.Contains(MousePos);
               
               // Release is seen only while the pointer is over the item; the item follows the
               // pointer, so this usually holds.
-              if((follow1Mouse == true && Time.timeScale == 1.0f))
+              if((hitScissorsItem == true && Time.timeScale == 1.0f))
               {
                  
                     if(Input.GetMouseButtonDown(0))
@@ -68,9 +68,9 @@ public class Scene15Controll : MonoBehaviour {
                 ScissorsItem.transform.position = ScissorsItemPos;
               }
 
-              bool follow4Mouse = Scissors.GetComponent<SpriteRenderer>().bounds.Contains(MousePos);
+              bool hitScissors = Scissors.GetComponent<SpriteRenderer>().bounds.Contains(MousePos);
 
-              if(follow4Mouse == true && Time.timeScale == 1.0f)
+              if(hitScissors == true && Time.timeScale == 1.0f)
               {
                     if(Input.GetMouseButtonDown(0))
                     {
@@ -81,9 +81,9 @@ public class Scene15Controll : MonoBehaviour {
                     }
               }
 
-              bool NextLevel1Mouse = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(MousePos);
+              bool hitNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(MousePos);
 
-              if(NextLevel1Mouse == true && Time.timeScale == 1.0f)
+              if(hitNextLevel == true && Time.timeScale == 1.0f)
               {
                     if(Input.GetMouseButtonDown(0))
                     {

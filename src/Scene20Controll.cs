@@ -44,14 +44,14 @@ public class Scene20Controll : MonoBehaviour
 	void Update ()
 	{
 		Vector2 touchpos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-		bool spiritboardoff = SpiritBoard.GetComponent<SpriteRenderer>().bounds.Contains(touchpos);
-		if (spiritboardoff && Time.timeScale == 1 && Input.GetMouseButtonDown(0) && !spiritbool)
+		bool hitSpiritBoard = SpiritBoard.GetComponent<SpriteRenderer>().bounds.Contains(touchpos);
+		if (hitSpiritBoard && Time.timeScale == 1 && Input.GetMouseButtonDown(0) && !spiritbool)
 		{
 			SpiritBoardItem.SetActive(true);
 			spiritbool=true;
 		}
-		bool redbuttont = RedButton.GetComponent<SpriteRenderer>().bounds.Contains(touchpos);
-		if (redbuttont && Time.timeScale == 1)
+		bool hitRedButton = RedButton.GetComponent<SpriteRenderer>().bounds.Contains(touchpos);
+		if (hitRedButton && Time.timeScale == 1)
 		{
 			// Dragging starts only when the press begins on the piece; a release away from it
 			// still leaves dragging on.
