@@ -14,7 +14,7 @@ public class Scene33Controll : MonoBehaviour {
     private AudioSource Source33;
     private AudioClip Screem1;
     private Animator DarkEffectAnim;
-    private float TImer = 2f;
+    private float Timer = 2f;
 
     void Start() {
         DarkEffectAnim = GameObject.Find("DarkEffect").GetComponent<Animator>();
@@ -35,8 +35,8 @@ public class Scene33Controll : MonoBehaviour {
     void Update() {
         if (ok)
         {
-            TImer -= Time.deltaTime;
-            if (TImer <= 0)
+            Timer -= Time.deltaTime;
+            if (Timer <= 0)
             {
                 ok = false;
                 Screamer1Head.SetActive(true);
